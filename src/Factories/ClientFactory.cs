@@ -27,7 +27,7 @@ namespace Brivodex.VersionIndependent.Client.Factories
             ub.Path = "/ServerLocator/IServerLocator";
 
             //Returns Channel
-            return ChannelFactory<IServerLocator>.CreateChannel(binding, new EndpointAddress(ub.Uri));
+            return new ChannelFactory<IServerLocator>(binding, new EndpointAddress(ub.Uri)).CreateChannel();
         }
     }
 }
