@@ -10,7 +10,7 @@ using System.Xml.Linq;
 const String ns = "http://tempuri.org/";
 var servers = args.Skip(2).Select(a => a.Split('=')).ToDictionary(p => Version.Parse(p[0]), p => Int32.Parse(p[1]));
 var listener = new HttpListener();
-listener.Prefixes.Add($"http://localhost:{args[0]}/ServerLocator/");
+listener.Prefixes.Add($"http://localhost:{args[0]}/ServerLocator/IServerLocator/");
 listener.Start();
 Console.WriteLine($"Server Locator listening on port {args[0]}");
 while (true)
